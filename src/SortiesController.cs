@@ -27,7 +27,7 @@ namespace ProjetInventaire.Controllers
                 // defaults when saved.
                 db.Articles.Add(sorties);
                 db.SaveChanges();
-                return View();
+                return RedirectToAction("SortiesStocks");
             }
 
             // ViewBag lasts one request, so the redisplayed form needs the list rebuilt, with the
