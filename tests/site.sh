@@ -5,7 +5,7 @@ trap "kill $!" EXIT
 u=127.0.0.1:8080 db=src/App_Data/Inventaire.db f=0
 s=$u/ViewSwitcher/SwitchView?mobile
 ok() { (($?)) && f=$((f+1)) && echo "FAIL: $1"; p=$((p+1)); }
-for i in {1..120}; do curl -sfo /dev/null $u && break; sleep 1; done
+for i in {1..300}; do curl -sfo /dev/null $u && break; sleep 1; done
 id=$(sqlite3 $db "INSERT INTO SortiesUtilisations VALUES (NULL, 42); SELECT last_insert_rowid()")
 last() { sqlite3 $db "SELECT max(IdArticles), * FROM Articles"; }
 post() { curl -sfb /tmp/jar -d "$1IdArticles=$id&Nom=a&Description=b&Date=2026-1-1&Quantite=$2&Localisation=c" $u; }
