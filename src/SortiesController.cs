@@ -21,7 +21,7 @@ namespace ProjetInventaire.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult SortiesStocks([Bind(Include = "IdArticles,Nom,Description,Date,Quantite,Localisation")] Article sorties)
         {
-            if (ModelState.IsValid == true)
+            if (ModelState.IsValid)
             {
                 // Only the Bind-listed properties come from the form; other properties keep their
                 // defaults when saved.
